@@ -1,0 +1,46 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace ThePalaceJewelHeist.Tests
+{
+    // Starts the stand-in host in a fresh game folder with the built mod in its scripts/ folder, types the player's actions and returns what it printed.
+    static class GameHost
+    {
+        public static string Run(string actions, string ini = null)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string game = Path.Combine(Path.GetTempPath(), "pjh-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(game, "scripts"));
+            File.Copy(Path.Combine(bin, "ThePalaceJewelHeist.dll"), Path.Combine(game, "scripts", "ThePalaceJewelHeist.dll"));
+            File.WriteAllText(Path.Combine(game, "scripts", "ThePalaceJewelHeist.ini"), ini ?? File.ReadAllText(Path.Combine(bin, "ThePalaceJewelHeist.ini")));
+            string exe = Path.Combine(bin, "ScriptHookVDotNet3.exe");
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            var start = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\"" : "")
+            {
+                WorkingDirectory = game,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            using (Process host = Process.Start(start))
+            {
+                host.StandardInput.Write(actions.Replace(';', '\n') + "\n");
+                host.StandardInput.Close();
+                string output = host.StandardOutput.ReadToEnd();
+                host.WaitForExit();
+                Directory.Delete(game, true);
+                return output;
+            }
+        }
+
+        // The lines that the host printed of one kind ("help", "near", ...).
+        public static string[] Lines(string output, string kind) =>
+            output.Split('\n').Where(l => l.Contains("] " + kind + ": ")).Select(l => l.Substring(l.IndexOf("] " + kind + ": ") + kind.Length + 4).Trim()).ToArray();
+
+        public static int Take(string output) =>
+            Lines(output, "screen").Select(l => Regex.Match(l, @"TAKE: \| \$(\d+)")).Where(m => m.Success).Select(m => int.Parse(m.Groups[1].Value)).LastOrDefault();
+    }
+}
