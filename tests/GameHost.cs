@@ -40,6 +40,9 @@ namespace ThePalaceJewelHeist.Tests
         public static string[] Lines(string output, string kind) =>
             output.Split('\n').Where(l => l.Contains("] " + kind + ": ")).Select(l => l.Substring(l.IndexOf("] " + kind + ": ") + kind.Length + 4).Trim()).ToArray();
 
+        // The output cut at each "status" command: what came before the first, between the first and the second, ...
+        public static string[] Sections(string output) => Regex.Split(output, @"\] status: ");
+
         public static int Take(string output) =>
             Lines(output, "screen").Select(l => Regex.Match(l, @"TAKE: \| \$(\d+)")).Where(m => m.Success).Select(m => int.Parse(m.Groups[1].Value)).LastOrDefault();
     }

@@ -110,7 +110,7 @@ namespace GTA
                 case "near":
                     float radius = F(w[1]);
                     foreach (Entity e in Entities.Where(e => e.Exists() && e != me && e.Position.DistanceTo(me.Position) < radius))
-                        Print("near", e.Model + " #" + e.Handle + " at " + e.Position + " rot " + e.Rotation + " health " + e.Health
+                        Print("near", e.Model + " #" + e.Handle + " at " + e.Position + " rot " + e.Rotation + " health " + e.Health + (e.IsPositionFrozen ? " frozen" : "")
                             + (e is Ped ped ? " task " + ped.LastTask + (ped.Weapons.ToString() != "" ? " weapons " + ped.Weapons : "") : ""));
                     break;
                 case "status":
