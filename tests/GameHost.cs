@@ -9,6 +9,14 @@ namespace ThePalaceJewelHeist.Tests
     // Starts the stand-in host in a fresh game folder with the built mod in its scripts/ folder, types the player's actions and returns what it printed.
     static class GameHost
     {
+        // At the entrance at noon, E begins the heist; then into the store, away from the entrance.
+        public const string Begin = "hour 12;goto 394.12 -760.19 29.41;wait 2000;press Context;wait 500;goto 391 -760.5 28.4;wait 100;";
+        public const string ShootCameras = "shoot 376.01 -768.90 32.80;shoot 379.33 -758.32 32.80;shoot 387.04 -768.80 32.80;"
+            + "shoot 372.31 -764.28 32.82;shoot 392.52 -758.39 32.80;wait 100;";
+
+        public static string Ini(string settings) =>
+            "[settings]\n" + settings.Replace(';', '\n') + "\n";
+
         public static string Run(string actions, string ini = null)
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
