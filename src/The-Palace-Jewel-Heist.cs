@@ -258,6 +258,8 @@ namespace ThePalaceJewelHeist
             begintimercops = false;
             begintimer = false;
             KeycardB = false;
+            Keycard = null;
+            VaultDoor = null;
             VaultUnlocked = false;
             VaultLootTaken = false;
             KeypadAnimIndex = -1;

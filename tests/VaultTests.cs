@@ -26,6 +26,18 @@ namespace ThePalaceJewelHeist.Tests
             Assert.Contains(GameHost.Lines(sections[1], "near"), l => l.StartsWith("ch_prop_ch_vault_d_door_01a ") && l.Contains(" rot (0.00, 0.00, -170.00) "));
         }
 
+        [Fact]
+        public void TheKeycardAndTheVaultDoorStillWorkAfterTheStoreHasStreamedInTwice()
+        {
+            string output = GameHost.Run(
+                "hour 12;goto 394.12 -760.19 29.41;wait 2000;goto 1000 1000 30;wait 1000;" + GameHost.Begin + GameHost.ShootCameras +
+                "goto 373.58 -767.23 29.09;wait 100;press Context;wait 100;goto 380.86 -769.23 29.09;wait 100;press Context;wait 100;" +
+                Keypad + "press Context;wait 8000;near 15");
+
+            Assert.Contains("Press ~INPUT_CONTEXT~ to take the keycard.", GameHost.Lines(output, "help"));
+            Assert.Contains(GameHost.Lines(output, "near"), l => l.StartsWith("ch_prop_ch_vault_d_door_01a ") && l.Contains(" rot (0.00, 0.00, -170.00) "));
+        }
+
         [Theory]
         [InlineData(1, "h4_prop_h4_cash_stack_01a", 43 * 100)]
         [InlineData(2, "h4_prop_h4_gold_stack_01a", 24 * 1000)]
