@@ -327,7 +327,7 @@ namespace GTA
         public bool IsFlashing { get; set; }
         public bool ShowRoute { get; set; }
         internal bool Exists { get; private set; } = true;
-        internal bool IsShown => Exists && Alpha > 0 && (entity == null || entity.Exists());
+        internal bool IsShown => Exists && Alpha > 0;
 
         internal string Description => (Name ?? entity?.Model.ToString() ?? "blip") + " at " + (entity?.Position ?? position)
             + ", color " + Color + (ShowRoute ? ", with route" : "");
@@ -337,12 +337,10 @@ namespace GTA
 
     public sealed class Camera
     {
-        internal Camera(int handle)
+        internal Camera()
         {
-            Handle = handle;
         }
 
-        public int Handle { get; }
         public bool IsActive { get; set; }
         public Vector3 Position { get; set; }
         internal Vector3 Target { get; private set; }

@@ -43,7 +43,7 @@ namespace GTA
         // Never null, as in the game: without a script camera it is the gameplay camera.
         public static Camera RenderingCamera
         {
-            get => renderingCamera ?? new Camera(-1);
+            get => renderingCamera ?? new Camera();
             set => renderingCamera = value;
         }
 
@@ -57,7 +57,7 @@ namespace GTA
 
         public static Vehicle CreateVehicle(Model model, Vector3 position, float heading = 0f) => new Vehicle(model, position, heading);
 
-        public static Camera CreateCamera(Vector3 position, Vector3 rotation, float fov) => new Camera(Host.NextHandle++) { Position = position };
+        public static Camera CreateCamera(Vector3 position, Vector3 rotation, float fov) => new Camera { Position = position };
 
         public static RelationshipGroup AddRelationshipGroup(string name) => Game.GenerateHash(name);
 

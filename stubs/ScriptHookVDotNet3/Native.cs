@@ -121,7 +121,7 @@ namespace GTA.Native
                 case Hash.CAN_PED_SEE_HATED_PED:
                     Ped seer = (Ped)a[1], target = ((Player)a[0]).Character;
                     return seer.IsAlive && target.IsAlive && seer.Position.DistanceTo(target.Position) < Host.SeeingRange;
-                case Hash.CREATE_CAM: return new Camera(Host.NextHandle++);
+                case Hash.CREATE_CAM: return new Camera();
                 case Hash.GIVE_WEAPON_TO_PED: ((Ped)a[0]).Weapons.Give((WeaponHash)I(a[1]), I(a[2]), (bool)a[4], true); return null;
 
                 case Hash.GET_PED_DRAWABLE_VARIATION: return ((Ped)a[0]).Components.TryGetValue(I(a[1]), out int[] d) ? d[0] : 0;
