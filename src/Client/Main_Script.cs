@@ -238,6 +238,7 @@ namespace ThePalaceJewelHeist
                         if (Game.Player.IsDead == true)
                         {
                             GTA.UI.Notification.Show("Heist Failed", false);
+                            while (Game.Player.IsDead) Script.Wait(50);
                             PalaceIndex = 0;
                         }
                     }

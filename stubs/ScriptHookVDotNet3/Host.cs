@@ -38,12 +38,10 @@ namespace GTA
         static int respawnAt = -1;
 
         internal static string HelpThisFrame;
-        internal static readonly List<string> NotificationsThisFrame = new List<string>();
         internal static readonly List<string> TextsThisFrame = new List<string>();
         internal static readonly HashSet<string> MarkersThisFrame = new HashSet<string>();
         static string lastHelp;
         static string lastText = "";
-        static List<string> lastNotifications = new List<string>();
         static HashSet<string> lastMarkers = new HashSet<string>();
         static HashSet<string> lastBlips = new HashSet<string>();
         static string subtitle;
@@ -184,9 +182,6 @@ namespace GTA
             if (HelpThisFrame != null && HelpThisFrame != lastHelp) Print("help", HelpThisFrame);
             lastHelp = HelpThisFrame;
             HelpThisFrame = null;
-            foreach (string note in NotificationsThisFrame.Except(lastNotifications)) Print("notification", note);
-            lastNotifications = NotificationsThisFrame.ToList();
-            NotificationsThisFrame.Clear();
             string text = string.Join(" | ", TextsThisFrame);
             if (text != lastText && text != "") Print("screen", text);
             lastText = text;

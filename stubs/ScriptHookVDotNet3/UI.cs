@@ -12,7 +12,7 @@ namespace GTA.UI
     {
         public static int Show(string message, bool blinking = false)
         {
-            Host.NotificationsThisFrame.Add(message);
+            Host.Print("notification", message);
             return Host.NextHandle++;
         }
     }
