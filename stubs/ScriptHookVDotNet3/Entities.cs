@@ -343,9 +343,10 @@ namespace GTA
 
         public bool IsActive { get; set; }
         public Vector3 Position { get; set; }
-        internal Vector3 Target { get; private set; }
 
-        public void PointAt(Vector3 target) => Target = target;
+        public void PointAt(Vector3 target)
+        {
+        }
 
         public void Delete() => IsActive = false;
     }

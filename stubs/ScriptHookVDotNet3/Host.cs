@@ -154,8 +154,9 @@ namespace GTA
         {
             for (; ms > 0; ms -= FrameMs)
             {
-                GameTime += System.Math.Min(ms, FrameMs);
-                Natives.Advance(System.Math.Min(ms, FrameMs));
+                int step = System.Math.Min(ms, FrameMs);
+                GameTime += step;
+                Natives.Advance(step);
                 if (respawnAt >= 0 && GameTime >= respawnAt)
                 {
                     respawnAt = -1;
