@@ -37,15 +37,17 @@ namespace ThePalaceJewelHeist.Tests
         }
 
         [Fact]
-        public void CamerasFinishedAfterTheirCountdownRanOutSetOffTheAlarmAndTheWantedLevelAtOnce()
+        public void CamerasCountdownRunningOutSetsOffTheAlarmAndTheWantedLevelAtOnceAndStartsTheLoot()
         {
             string[] sections = GameHost.Sections(GameHost.Run(
-                GameHost.Begin + "shoot 376.01 -768.90 32.80;wait 36000;status;" + GameHost.ShootCameras + "status",
+                GameHost.Begin + "shoot 376.01 -768.90 32.80;wait 33000;status;wait 3000;status",
                 GameHost.Ini("WantedLevel=3")));
 
-            Assert.Contains("Cameras Disabled:  | 00:00", GameHost.Lines(sections[0], "screen"));
+            Assert.Contains("Cameras Disabled:  | 00:02", GameHost.Lines(sections[0], "screen"));
             Assert.Contains(" wanted 0 ", sections[1]);
             Assert.Contains("Burglar_Bell", GameHost.Lines(sections[1], "sound"));
+            Assert.Contains("Loot the store", GameHost.Lines(sections[1], "subtitle"));
+            Assert.Equal(4, GameHost.Lines(sections[1], "blip removed").Count(b => b.StartsWith("prop_cctv_cam_07a at")));
             Assert.Contains(" wanted 3 ", sections[2]);
         }
 

@@ -737,7 +737,7 @@ namespace ThePalaceJewelHeist
                                     }
                                     if (timeleft == 0)
                                     {
-                                        if (PalaceIndex == 40)
+                                        if (PalaceIndex == 30)
                                         {
                                             begintimercops = true;
                                             CamsFailed = true;
