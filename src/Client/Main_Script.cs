@@ -2444,7 +2444,7 @@ namespace ThePalaceJewelHeist
                                 _mainCamera.IsActive = false;
                                 _mainCamera.Delete();
                                 Function.Call(Hash.RENDER_SCRIPT_CAMS, false, false, 50, true, 0, 0);
-                                Function.Call(Hash.SET_PLAYER_CONTROL, Game.Player.Character, true, 0);
+                                Function.Call(Hash.SET_PLAYER_CONTROL, Function.Call<Player>(Hash.PLAYER_ID), true, 0);
                             }
                             Game.Player.Character.Task.ClearAll();
                             triggerbreak = false;
@@ -2589,7 +2589,7 @@ namespace ThePalaceJewelHeist
                                 _mainCamera.IsActive = false;
                                 _mainCamera.Delete();
                                 Function.Call(Hash.RENDER_SCRIPT_CAMS, false, false, 50, 1, 0, 0);
-                                Function.Call(Hash.SET_PLAYER_CONTROL, Game.Player.Character, true, 0);
+                                Function.Call(Hash.SET_PLAYER_CONTROL, Function.Call<Player>(Hash.PLAYER_ID), true, 0);
                             }
                             Game.Player.Character.Task.ClearAll();
                             triggerbreak = false;
