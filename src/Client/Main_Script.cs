@@ -597,6 +597,7 @@ namespace ThePalaceJewelHeist
                                     {
                                         Game.Player.Character.Weapons.Select(WeaponHash.Unarmed);
                                         rope = Function.Call<int>(Hash.ADD_ROPE, 2573.575f, -254.2f, -64.8f, -90f, 90f, -90f, 78f, 7, 78f, 78f, 1.2f, false, false, true, 10f, false, 0);
+                                        rappelRope = rope;
                                         Function.Call(Hash.ACTIVATE_PHYSICS, (void*)&rappelRope, true);
                                         Function.Call(Hash.ATTACH_ROPE_TO_ENTITY, (void*)&rappelRope, Game.Player.Character, 0f, 0f, 0f, false);
                                         PalaceIndex = 8;
