@@ -50,28 +50,28 @@ namespace ThePalaceJewelHeist
 
         private void drawText(string text, float x, float y, float scale, int r, int g, int b)
         {
-            Function.Call((Hash)0x25FBB336DF1804CB, "STRING");
-            Function.Call((Hash)0x6C188BE134E074AA, text);
-            Function.Call((Hash)0xBE6B23FFA53FB442, r, g, b, 255);
-            Function.Call((Hash)0x07C837F9A01C34C9, 0.0f, scale);
-            Function.Call((Hash)0xCD015E5BB0D96A57, x, y, 0.1);
+            Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, "STRING");
+            Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME, text);
+            Function.Call(Hash.SET_TEXT_COLOUR, r, g, b, 255);
+            Function.Call(Hash.SET_TEXT_SCALE, 0.0f, scale);
+            Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_TEXT, x, y, 0.1);
         }
         private void drawNumber(int moneh, float x, float y, float scale, int r, int g, int b)
         {
-            Function.Call((Hash)0x25FBB336DF1804CB, "ESDOLLA");
-            Function.Call((Hash)0x03B504CF259931BC, moneh);
-            Function.Call((Hash)0x0E4C749FF9DE9CC4, moneh, 1);
-            Function.Call((Hash)0xBE6B23FFA53FB442, r, g, b, 255);
-            Function.Call((Hash)0x07C837F9A01C34C9, 0.0f, scale);
-            Function.Call((Hash)0xCD015E5BB0D96A57, x, y, 0.1);
+            Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, "ESDOLLA");
+            Function.Call(Hash.ADD_TEXT_COMPONENT_INTEGER, moneh);
+            Function.Call(Hash.ADD_TEXT_COMPONENT_FORMATTED_INTEGER, moneh, 1);
+            Function.Call(Hash.SET_TEXT_COLOUR, r, g, b, 255);
+            Function.Call(Hash.SET_TEXT_SCALE, 0.0f, scale);
+            Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_TEXT, x, y, 0.1);
         }
         private void drawTime(int moneh, float x, float y, float scale, int r, int g, int b)
         {
-            Function.Call((Hash)0x25FBB336DF1804CB, "STRING");
-            Function.Call((Hash)0x1115F16B8AB9E8BF, moneh, 70);
-            Function.Call((Hash)0xBE6B23FFA53FB442, r, g, b, 255);
-            Function.Call((Hash)0x07C837F9A01C34C9, 0.0f, scale);
-            Function.Call((Hash)0xCD015E5BB0D96A57, x, y, 0.1);
+            Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, "STRING");
+            Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_TIME, moneh, 70);
+            Function.Call(Hash.SET_TEXT_COLOUR, r, g, b, 255);
+            Function.Call(Hash.SET_TEXT_SCALE, 0.0f, scale);
+            Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_TEXT, x, y, 0.1);
         }
         private void drawSprite3(string textureDict, string textureName, float screenX, float screenY, float width, float height,
                                                              int red, int green, int blue, int alpha)
@@ -137,8 +137,8 @@ namespace ThePalaceJewelHeist
         }
         private void CamRotate()
         {
-            float num1 = Function.Call<float>((GTA.Native.Hash)1289816700883198844L, 0, 1);
-            float num2 = Function.Call<float>((GTA.Native.Hash)1289816700883198844L, 0, 2);
+            float num1 = Function.Call<float>(Hash.GET_DISABLED_CONTROL_NORMAL, 0, 1);
+            float num2 = Function.Call<float>(Hash.GET_DISABLED_CONTROL_NORMAL, 0, 2);
             _polarAngleDeg += num1 * 10f;
             if (_polarAngleDeg >= 360.0f)
                 _polarAngleDeg = 0.0f;
@@ -170,27 +170,27 @@ namespace ThePalaceJewelHeist
             if (Game.Player.Character.Model == new Model(PedHash.Franklin))
             {
                 Ped character = Game.Player.Character;
-                Function.Call((Hash)2750315038012726912L, character, 9, 1, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 1, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.Michael))
             {
                 Ped character = Game.Player.Character;
-                Function.Call((Hash)2750315038012726912L, character, 9, 1, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 1, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.Trevor))
             {
                 Ped character = Game.Player.Character;
-                Function.Call((Hash)2750315038012726912L, character, 9, 1, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 1, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.FreemodeMale01))
             {
                 Ped character = Game.Player.Character;
-                Function.Call((Hash)2750315038012726912L, character, 5, 45, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 5, 45, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.FreemodeFemale01))
             {
                 Ped character = Game.Player.Character;
-                Function.Call((Hash)2750315038012726912L, character, 5, 45, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 5, 45, 0, 2);
             }
         }
         private void DelDuffel()
@@ -198,27 +198,27 @@ namespace ThePalaceJewelHeist
             if (Game.Player.Character.Model == new Model(PedHash.Franklin))
             {
                 Ped character = Game.Player.Character;
-                Function.Call((Hash)2750315038012726912L, character, 9, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 0, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.Michael))
             {
                 Ped character = Game.Player.Character;
-                Function.Call((Hash)2750315038012726912L, character, 9, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 0, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.Trevor))
             {
                 Ped character = Game.Player.Character;
-                Function.Call((Hash)2750315038012726912L, character, 9, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 0, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.FreemodeMale01))
             {
                 Ped character = Game.Player.Character;
-                Function.Call((Hash)2750315038012726912L, character, 5, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 5, 0, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.FreemodeFemale01))
             {
                 Ped character = Game.Player.Character;
-                Function.Call((Hash)2750315038012726912L, character, 5, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 5, 0, 0, 2);
             }
         }
 
@@ -237,14 +237,14 @@ namespace ThePalaceJewelHeist
             Cop1.Heading = 303.8818f;
             Cop1.Style.RandomizeOutfit();
             Cop1.Weapons.Give(WeaponHash.Pistol, 250, true, true);
-            Function.Call((Hash)0xBB03C38DD3FB7FFD, Cop1);
+            Function.Call(Hash.SET_PED_AS_COP, Cop1);
             Cop1.SetIntoVehicle(copcar1, VehicleSeat.Driver);
 
             Cop2 = World.CreatePed(copmodel, copcar1.Position, 0.0f);
             Cop2.Heading = 312.2791f;
             Cop2.Style.RandomizeOutfit();
             Cop2.Weapons.Give(WeaponHash.Pistol, 250, true, true);
-            Function.Call((Hash)0xBB03C38DD3FB7FFD, Cop2);
+            Function.Call(Hash.SET_PED_AS_COP, Cop2);
             Cop2.SetIntoVehicle(copcar1, VehicleSeat.Passenger);
             copcar1.MarkAsNoLongerNeeded();
             Cop1.MarkAsNoLongerNeeded();
@@ -263,7 +263,7 @@ namespace ThePalaceJewelHeist
             VaultUnlocked = false;
             VaultLootTaken = false;
             KeypadAnimIndex = -1;
-            randkeycardpos = Function.Call<int>(unchecked((GTA.Native.Hash)(-3084046921057706712L)), 0, 101);
+            randkeycardpos = Function.Call<int>(Hash.GET_RANDOM_INT_IN_RANGE, 0, 101);
             for (int index = 0; index < PropSpawnData.Count; ++index)
             {
                 PropSpawnData[index].PropModel.Request(10000);
@@ -386,7 +386,7 @@ namespace ThePalaceJewelHeist
 
                 if (PropSpawnData[index].PropModel == new Model("p_new_j_counter_02"))
                 {
-                    int randomNum = Function.Call<int>(unchecked((GTA.Native.Hash)(-3084046921057706712L)), 0, 101);
+                    int randomNum = Function.Call<int>(Hash.GET_RANDOM_INT_IN_RANGE, 0, 101);
 
                     Prop gprop2 = null;
                     Prop gprop3 = null;
@@ -498,9 +498,9 @@ namespace ThePalaceJewelHeist
         }
         public static string LoadDict(string dict)
         {
-            while (!Function.Call<bool>(unchecked((GTA.Native.Hash)(-3444786327252301684L)), dict))
+            while (!Function.Call<bool>(Hash.HAS_ANIM_DICT_LOADED, dict))
             {
-                Function.Call(unchecked((GTA.Native.Hash)(-3189321952077349130L)), dict);
+                Function.Call(Hash.REQUEST_ANIM_DICT, dict);
                 Script.Yield();
             }
 

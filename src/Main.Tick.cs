@@ -395,12 +395,12 @@ namespace ThePalaceJewelHeist
                                 Function.Call(Hash.SET_PED_CONFIG_FLAG, hostage1, 108, true);
                                 Function.Call(Hash.SET_PED_CONFIG_FLAG, hostage1, 106, true);
                                 Function.Call(Hash.SET_PED_CONFIG_FLAG, hostage1, 208, true);
-                                Function.Call((Hash)0x2F3C3D9F50681DE4, hostage1, 1);
+                                Function.Call(Hash.SET_TREAT_AS_AMBIENT_PED_FOR_DRIVER_LOCKON, hostage1, 1);
                                 Function.Call(Hash.SET_PED_CONFIG_FLAG, hostage1, 208, true);
                                 Function.Call(Hash.SET_PED_CAN_BE_TARGETTED, hostage1, false);
                                 Function.Call(Hash.SET_PED_CAN_RAGDOLL, hostage1, false);
-                                Function.Call((Hash)0xEA02E132F5C68722, hostage1, false, false);
-                                Function.Call((Hash)0x4328652AE5769C71, hostage1, false);
+                                Function.Call(Hash.SET_ENTITY_IS_TARGET_PRIORITY, hostage1, false, false);
+                                Function.Call(Hash.SET_PED_CAN_BE_TARGETED_WITHOUT_LOS, hostage1, false);
                                 Function.Call(Hash.SET_PED_AS_ENEMY, hostage1, false);
                                 hostage1.AlwaysKeepTask = true;
                                 hostage1.BlockPermanentEvents = true;
@@ -465,12 +465,12 @@ namespace ThePalaceJewelHeist
                                 Function.Call(Hash.SET_PED_CONFIG_FLAG, hostage2, 108, true);
                                 Function.Call(Hash.SET_PED_CONFIG_FLAG, hostage2, 106, true);
                                 Function.Call(Hash.SET_PED_CONFIG_FLAG, hostage2, 208, true);
-                                Function.Call((Hash)0x2F3C3D9F50681DE4, hostage2, 1);
+                                Function.Call(Hash.SET_TREAT_AS_AMBIENT_PED_FOR_DRIVER_LOCKON, hostage2, 1);
                                 Function.Call(Hash.SET_PED_CONFIG_FLAG, hostage2, 208, true);
                                 Function.Call(Hash.SET_PED_CAN_BE_TARGETTED, hostage2, false);
                                 Function.Call(Hash.SET_PED_CAN_RAGDOLL, hostage2, false);
-                                Function.Call((Hash)0xEA02E132F5C68722, hostage2, false, false);
-                                Function.Call((Hash)0x4328652AE5769C71, hostage2, false);
+                                Function.Call(Hash.SET_ENTITY_IS_TARGET_PRIORITY, hostage2, false, false);
+                                Function.Call(Hash.SET_PED_CAN_BE_TARGETED_WITHOUT_LOS, hostage2, false);
                                 Function.Call(Hash.SET_PED_AS_ENEMY, hostage2, false);
                                 hostage2.AlwaysKeepTask = true;
                                 hostage2.BlockPermanentEvents = true;
@@ -495,12 +495,12 @@ namespace ThePalaceJewelHeist
                             Function.Call(Hash.SET_PED_CONFIG_FLAG, counterLady, 108, true);
                             Function.Call(Hash.SET_PED_CONFIG_FLAG, counterLady, 106, true);
                             Function.Call(Hash.SET_PED_CONFIG_FLAG, counterLady, 208, true);
-                            Function.Call((Hash)0x2F3C3D9F50681DE4, counterLady, 1);
+                            Function.Call(Hash.SET_TREAT_AS_AMBIENT_PED_FOR_DRIVER_LOCKON, counterLady, 1);
                             Function.Call(Hash.SET_PED_CONFIG_FLAG, counterLady, 208, true);
                             Function.Call(Hash.SET_PED_CAN_BE_TARGETTED, counterLady, false);
                             Function.Call(Hash.SET_PED_CAN_RAGDOLL, counterLady, false);
-                            Function.Call((Hash)0xEA02E132F5C68722, counterLady, false, false);
-                            Function.Call((Hash)0x4328652AE5769C71, counterLady, false);
+                            Function.Call(Hash.SET_ENTITY_IS_TARGET_PRIORITY, counterLady, false, false);
+                            Function.Call(Hash.SET_PED_CAN_BE_TARGETED_WITHOUT_LOS, counterLady, false);
                             Function.Call(Hash.SET_PED_AS_ENEMY, counterLady, false);
                             counterLady.AlwaysKeepTask = true;
                             counterLady.BlockPermanentEvents = true;
@@ -824,9 +824,9 @@ namespace ThePalaceJewelHeist
                                             _mainCamera = Function.Call<Camera>(Hash.CREATE_CAM, "DEFAULT_ANIMATED_CAMERA", false);
                                             _mainCamera.Position = new GTA.Math.Vector3(1f, 1f, 1f);
                                             _mainCamera.IsActive = true;
-                                            Function.Call((Hash)0x661B5C8654ADD825, _mainCamera, 1);
+                                            Function.Call(Hash.SET_CAM_CONTROLS_MINI_MAP_HEADING, _mainCamera, 1);
                                             Function.Call(Hash.RENDER_SCRIPT_CAMS, true, false, 3000, 1, 0, 0);
-                                            Function.Call((Hash)0x661B5C8654ADD825, _mainCamera, true);
+                                            Function.Call(Hash.SET_CAM_CONTROLS_MINI_MAP_HEADING, _mainCamera, true);
                                         }
 
                                         if (CabinetList[i].LootProp.Model == new Model("des_jewel_cab_start"))
@@ -1147,9 +1147,9 @@ namespace ThePalaceJewelHeist
                                     GTA.Math.Vector3 craterot = Crate.Rotation;
                                     cratescene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, cratepos.X, cratepos.Y, cratepos.Z, craterot.X, craterot.Y, craterot.Z, 2);
                                     Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, cratescene, AnimTypeDict, "enter", 1f, -1f, 3341, 16, 1148846080, 0);
-                                    Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                     Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Drive, cratescene, "enter_bag", AnimTypeDict, 1f, -1f, 0, 1148846080);
-                                    Function.Call((Hash)0x40FDEDB72F8293B2, Drive);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Drive);
                                     syncanim_index = 24;
                                     break;
 
@@ -1176,12 +1176,12 @@ namespace ThePalaceJewelHeist
                                     GTA.Math.Vector3 craterot1 = Crate.Rotation;
                                     cratescene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, cratepos1.X, cratepos1.Y, cratepos1.Z, craterot1.X, craterot1.Y, craterot1.Z, 2);
                                     Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, cratescene, AnimTypeDict, "grab", 4.0f, -4.0f, 3341, 16, 1148846080, 0);
-                                    Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
 
                                     Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Crate, cratescene, "grab_" + AnimType, AnimTypeDict, 4f, -4f, 0, 1148846080);
-                                    Function.Call((Hash)0x40FDEDB72F8293B2, Crate);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Crate);
                                     Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Drive, cratescene, "grab_bag", AnimTypeDict, 1f, -1f, 0, 1148846080);
-                                    Function.Call((Hash)0x40FDEDB72F8293B2, Drive);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Drive);
                                     syncanim_index = 40;
                                     break;
 
@@ -1207,12 +1207,12 @@ namespace ThePalaceJewelHeist
                                     GTA.Math.Vector3 craterot2 = Crate.Rotation;
                                     cratescene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, cratepos2.X, cratepos2.Y, cratepos2.Z, craterot2.X, craterot2.Y, craterot2.Z, 2);
                                     Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, cratescene, AnimTypeDict, "exit", 1f, -1f, 3341, 16, 1148846080, 0);
-                                    Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                     Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Drive, cratescene, "exit_bag", AnimTypeDict, 1f, -1f, 0, 1148846080);
-                                    Function.Call((Hash)0x40FDEDB72F8293B2, Drive);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Drive);
                                     crate2scene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, cratepos2.X, cratepos2.Y, cratepos2.Z, craterot2.X, craterot2.Y, craterot2.Z, 2);
                                     Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Crate, crate2scene, "grab_" + AnimType, AnimTypeDict, 1f, -1f, 0, 1148846080);
-                                    Function.Call((Hash)0x40FDEDB72F8293B2, Crate);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Crate);
                                     Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, crate2scene, 0f);
                                     Function.Call(Hash.SET_SYNCHRONIZED_SCENE_PHASE, crate2scene, 0.9999f);
                                     syncanim_index = 44;
@@ -1542,7 +1542,7 @@ namespace ThePalaceJewelHeist
                     //Pick a random delivery point
                     case 58:
                         int handoff = Function.Call<int>(Hash.GET_RANDOM_INT_IN_RANGE, 0, 6);
-                        Function.Call((Hash)0x5B17A90291133DA5, "JH2B_ENTER_SHOP_MA");
+                        Function.Call(Hash.CANCEL_MUSIC_EVENT, "JH2B_ENTER_SHOP_MA");
 
                         if (handoff == 0)
                         {
@@ -1810,15 +1810,15 @@ namespace ThePalaceJewelHeist
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[0].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                                 Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(Ver01Index), AnimInfoV01[0].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[0].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[0].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Bag);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[0].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Switchblade);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_top_left_enter_cam_re", LoadDict(Ver01Index));
                             }
                         }
@@ -1840,15 +1840,15 @@ namespace ThePalaceJewelHeist
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[1].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                                 Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(Ver01Index), AnimInfoV01[1].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[1].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[1].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Bag);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[1].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Switchblade);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                             }
                             firstIdle = true;
                         }
@@ -1866,15 +1866,15 @@ namespace ThePalaceJewelHeist
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[2].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                                 Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(Ver01Index), AnimInfoV01[2].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[2].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[2].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Bag);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[2].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Switchblade);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_top_left_to_right_cam", LoadDict(Ver01Index));
                             }
                         }
@@ -1896,15 +1896,15 @@ namespace ThePalaceJewelHeist
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[3].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                                 Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(Ver01Index), AnimInfoV01[3].PlayerAnimation, 2.0f, -2.0f, 1033, 0, 1000.0f, 0);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[3].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[3].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Bag);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[3].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Switchblade);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                             }
                             firstIdle = true;
                         }
@@ -1922,15 +1922,15 @@ namespace ThePalaceJewelHeist
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[4].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                                 Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(Ver01Index), AnimInfoV01[4].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[4].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[4].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Bag);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[4].KnifeAnimation, LoadDict(Ver01Index), 1000.0f, -1000.0f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Switchblade);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_right_top_to_bottom_cam", LoadDict(Ver01Index));
                             }
                         }
@@ -1952,15 +1952,15 @@ namespace ThePalaceJewelHeist
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[5].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                                 Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(Ver01Index), AnimInfoV01[5].PlayerAnimation, 2.0f, -2.0f, 1033, 0, 1000.0f, 0);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[5].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[5].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Bag);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[5].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Switchblade);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                             }
                             firstIdle = true;
                         }
@@ -1978,15 +1978,15 @@ namespace ThePalaceJewelHeist
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[6].CabinetAnimation, Ver01Index, 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[6].PaintingAnimation, Ver01Index, 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, Ver01Index, AnimInfoV01[6].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[6].BagAnimation, Ver01Index, 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Bag);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[6].KnifeAnimation, Ver01Index, 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Switchblade);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_bottom_right_to_left_cam", LoadDict(Ver01Index));
                             }
                         }
@@ -2008,17 +2008,17 @@ namespace ThePalaceJewelHeist
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[1].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                                 Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(Ver01Index), AnimInfoV01[1].PlayerAnimation, 1.5f, -1.0f, 13, 16, 1.5f, 0);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[1].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Bag);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[1].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Switchblade);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                                 //Play animation on just the painting
                                 scene_art3 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, Cabinet.Position.X, Cabinet.Position.Y, Cabinet.Position.Z, 0f, 0f, Cabinet.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art3, AnimInfoV01[6].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, scene_art3, 0f);
                                 Function.Call(Hash.SET_SYNCHRONIZED_SCENE_PHASE, scene_art3, 0.99f);
                             }
@@ -2038,15 +2038,15 @@ namespace ThePalaceJewelHeist
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[8].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                                 Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(Ver01Index), AnimInfoV01[8].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[8].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[8].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Bag);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[8].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Switchblade);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_left_top_to_bottom_cam", LoadDict(Ver01Index));
                             }
                         }
@@ -2066,15 +2066,15 @@ namespace ThePalaceJewelHeist
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Cabinet))
                             {
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[9].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                                 Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(Ver01Index), AnimInfoV01[9].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[9].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[9].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Bag);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[9].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                                Function.Call((Hash)0x40FDEDB72F8293B2, Switchblade);
+                                Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "VER_02_WITH_PAINTING_EXIT_CAM", LoadDict(Ver01Index));
                             }
                             firstIdle = true;
@@ -2096,9 +2096,9 @@ namespace ThePalaceJewelHeist
                         if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Cabinet))
                         {
                             Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art3, AnimInfoV01[9].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                            Function.Call((Hash)0x40FDEDB72F8293B2, Cabinet);
+                            Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
                             Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art3, AnimInfoV01[9].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
-                            Function.Call((Hash)0x40FDEDB72F8293B2, Painting);
+                            Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                             Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, scene_art3, 0f);
                             Function.Call(Hash.SET_SYNCHRONIZED_SCENE_PHASE, scene_art3, 0.99f);
                         }
@@ -2252,7 +2252,7 @@ namespace ThePalaceJewelHeist
                         Smash_Sound = Function.Call<int>(Hash.GET_SOUND_ID);
                         sidescene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, jewelcab.Position.X, jewelcab.Position.Y, jewelcab.Position.Z, 0f, 0f, jewelcab.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
                         Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, sidescene, "missheist_jewel", "smash_case_d", 2f, -4f, 1, 0, 0x447a0000, 0);
-                        Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                        Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                         if (CustomCamera == true)
                         {
                             Function.Call(Hash.SET_PLAYER_CONTROL, Function.Call<Player>(Hash.PLAYER_ID), false, 0);
@@ -2272,7 +2272,7 @@ namespace ThePalaceJewelHeist
                         Smash_Sound = Function.Call<int>(Hash.GET_SOUND_ID);
                         sidescene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, jewelcab.Position.X, jewelcab.Position.Y, jewelcab.Position.Z, 0f, 0f, jewelcab.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
                         Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, sidescene, "missheist_jewel", "smash_case_tray_a", 2f, -4f, 1, 0, 0x447a0000, 0);
-                        Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                        Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                         if (CustomCamera == true)
                         {
                             Function.Call(Hash.SET_PLAYER_CONTROL, Function.Call<Player>(Hash.PLAYER_ID), false, 0);
@@ -2292,7 +2292,7 @@ namespace ThePalaceJewelHeist
                         Smash_Sound = Function.Call<int>(Hash.GET_SOUND_ID);
                         sidescene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, jewelcab.Position.X, jewelcab.Position.Y, jewelcab.Position.Z, 0f, 0f, jewelcab.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
                         Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, sidescene, "missheist_jewel", "smash_case_f", 2f, -4f, 1, 0, 0x447a0000, 0);
-                        Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                        Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                         if (CustomCamera == true)
                         {
                             Function.Call(Hash.SET_PLAYER_CONTROL, Function.Call<Player>(Hash.PLAYER_ID), false, 0);
@@ -2312,7 +2312,7 @@ namespace ThePalaceJewelHeist
                         Smash_Sound = Function.Call<int>(Hash.GET_SOUND_ID);
                         sidescene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, jewelcab.Position.X, jewelcab.Position.Y, jewelcab.Position.Z, 0f, 0f, jewelcab.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
                         Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, sidescene, "missheist_jewel", "smash_case_e", 2f, -4f, 1, 0, 0x447a0000, 0);
-                        Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                        Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                         if (CustomCamera == true)
                         {
                             Function.Call(Hash.SET_PLAYER_CONTROL, Function.Call<Player>(Hash.PLAYER_ID), false, 0);
@@ -2334,7 +2334,7 @@ namespace ThePalaceJewelHeist
                         Smash_Sound = Function.Call<int>(Hash.GET_SOUND_ID);
                         sidescene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, jewelcab.Position.X, jewelcab.Position.Y, jewelcab.Position.Z, 0f, 0f, jewelcab.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
                         Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, sidescene, "missheist_jewel", "smash_case_tray_b", 2f, -4f, 1, 0, 0x447a0000, 0);
-                        Function.Call((Hash)0x40FDEDB72F8293B2, Game.Player.Character);
+                        Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                         if (CustomCamera == true)
                         {
                             Function.Call(Hash.SET_PLAYER_CONTROL, Function.Call<Player>(Hash.PLAYER_ID), false, 0);
@@ -2387,7 +2387,7 @@ namespace ThePalaceJewelHeist
                                             jewelcab.MarkAsNoLongerNeeded();
                                             newscene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, cabpos.X, cabpos.Y, cabpos.Z, cabrot.X, cabrot.Y, cabrot.Z, 2, true, false, 1065353216, 0, 1.3f);
                                             Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, jewelcab, newscene, "des_jewel_cab4_rootb", LoadDict("des_jewel_cab4"), 1000.0f, -4f, 1);
-                                            Function.Call((Hash)0x40FDEDB72F8293B2, jewelcab);
+                                            Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, jewelcab);
                                             Prop glasswall = World.CreateProp(glassmodel, cabpos, glassrot, false, false);
                                             glasswall.Position = cabpos;
                                             glasswall.IsVisible = true;
@@ -2514,7 +2514,7 @@ namespace ThePalaceJewelHeist
                                             newscene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, cabpos.X, cabpos.Y,
                                                 cabpos.Z, cabrot.X, cabrot.Y, Game.Player.Character.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
                                             Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, thingo, newscene, "des_jewel_cab_root", LoadDict("des_jewel_cab"), 1000.0f, -4f, 1);
-                                            Function.Call((Hash)0x40FDEDB72F8293B2, thingo);
+                                            Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, thingo);
                                             spawnedglass = true;
                                         }
                                     }
