@@ -146,7 +146,7 @@ namespace ThePalaceJewelHeist
             if (_azimuthAngleDeg >= 360.0f)
                 _azimuthAngleDeg = 0.0f;
             Vector3 entityPosition = Game.Player.Character.GetOffsetPosition(new Vector3(0.0f, 0.65f, 0.15f));
-            Vector3 worldPosition = Main.polar3DToWorld3D(entityPosition, _radius, _polarAngleDeg, _azimuthAngleDeg);
+            Vector3 worldPosition = polar3DToWorld3D(entityPosition, _radius, _polarAngleDeg, _azimuthAngleDeg);
             World.RenderingCamera.Position = new Vector3(worldPosition.X, worldPosition.Y, worldPosition.Z);
             World.RenderingCamera.PointAt(entityPosition);
         }
@@ -169,56 +169,46 @@ namespace ThePalaceJewelHeist
             // Duffel bag
             if (Game.Player.Character.Model == new Model(PedHash.Franklin))
             {
-                Ped character = Game.Player.Character;
-                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 1, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 1, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.Michael))
             {
-                Ped character = Game.Player.Character;
-                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 1, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 1, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.Trevor))
             {
-                Ped character = Game.Player.Character;
-                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 1, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 1, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.FreemodeMale01))
             {
-                Ped character = Game.Player.Character;
-                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 5, 45, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 5, 45, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.FreemodeFemale01))
             {
-                Ped character = Game.Player.Character;
-                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 5, 45, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 5, 45, 0, 2);
             }
         }
         private void DelDuffel()
         {
             if (Game.Player.Character.Model == new Model(PedHash.Franklin))
             {
-                Ped character = Game.Player.Character;
-                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 0, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.Michael))
             {
-                Ped character = Game.Player.Character;
-                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 0, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.Trevor))
             {
-                Ped character = Game.Player.Character;
-                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 9, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 9, 0, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.FreemodeMale01))
             {
-                Ped character = Game.Player.Character;
-                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 5, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 5, 0, 0, 2);
             }
             if (Game.Player.Character.Model == new Model(PedHash.FreemodeFemale01))
             {
-                Ped character = Game.Player.Character;
-                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, character, 5, 0, 0, 2);
+                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 5, 0, 0, 2);
             }
         }
 

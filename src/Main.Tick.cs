@@ -282,7 +282,6 @@ namespace ThePalaceJewelHeist
                         begintimer = true;
                         if (Guard1.IsDead == true)
                         {
-                            int blipcsharp = Guard1.AttachedBlip.Handle;
                             Guard1.AttachedBlip.Alpha = 0;
                             if (counterladycower == false)
                             {
@@ -582,7 +581,7 @@ namespace ThePalaceJewelHeist
                             Screen.ShowHelpTextThisFrame("Press ~INPUT_CONTEXT~ to abseil.");
                             if (Game.IsControlJustPressed(GTA.Control.Context))
                             {
-                                Game.Player.Character.IsPositionFrozen = (true);
+                                Game.Player.Character.IsPositionFrozen = true;
                                 Game.Player.Character.Position = new GTA.Math.Vector3(385.7925f, -762.9675f, 32.95f);
                                 Game.Player.Character.Rotation = new GTA.Math.Vector3(0f, 0f, -5.7365f);
                                 Game.Player.Character.AlwaysKeepTask = true;
@@ -1133,7 +1132,6 @@ namespace ThePalaceJewelHeist
                                 case 20:
                                     Function.Call(Hash.REQUEST_ANIM_DICT, AnimTypeDict);
                                     GTA.Math.Vector3 playerpos12345 = Game.Player.Character.GetOffsetPosition(new Vector3(0f, 0.65f, 0.15f));
-                                    GTA.Math.Vector3 playerpos123456 = Game.Player.Character.GetOffsetPosition(new Vector3(0.7f, 1.9f, 0.2f));
 
                                     GTA.Math.Vector3 pos67 = polar3DToWorld3D(playerpos12345, _radius, _polarAngleDeg, _azimuthAngleDeg);
                                     _mainCamera = World.CreateCamera(new GTA.Math.Vector3(pos67.X, pos67.Y, pos67.Z), new GTA.Math.Vector3(0f, 0f, 0f), 50.0f);
@@ -1639,7 +1637,7 @@ namespace ThePalaceJewelHeist
                         {
                             unsafe
                             {
-                                ulong* ptr = (ulong*)((Game.Player.Character).MemoryAddress).ToPointer();
+                                ulong* ptr = (ulong*)Game.Player.Character.MemoryAddress.ToPointer();
                                 ulong value = *(ulong*)((ulong)ptr + 32u);
                                 *(ulong*)(value + 24u) = 225514697;
                             }
@@ -1681,7 +1679,7 @@ namespace ThePalaceJewelHeist
                             {
                                 unsafe
                                 {
-                                    ulong* ptr = (ulong*)((Game.Player.Character).MemoryAddress).ToPointer();
+                                    ulong* ptr = (ulong*)Game.Player.Character.MemoryAddress.ToPointer();
                                     ulong value = *(ulong*)((ulong)ptr + 32u);
                                     *(ulong*)(value + 24u) = 1885233650;
                                 }
@@ -2503,7 +2501,6 @@ namespace ThePalaceJewelHeist
                                         if (cabrootmodel.IsInCdImage && cabrootmodel.IsValid)
                                         {
                                             while (!cabrootmodel.IsLoaded) Script.Wait(50);
-                                            GTA.Math.Vector3 off = Game.Player.Character.GetOffsetPosition(new Vector3(0.0f, 1.5f, 0.0f));
                                             thingo = World.CreateProp(cabrootmodel, cabpos, new GTA.Math.Vector3(cabrot.X, cabrot.Y,
                                                 Game.Player.Character.Rotation.Z), false, false);
                                             thingo.Position = cabpos;
