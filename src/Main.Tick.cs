@@ -2131,16 +2131,16 @@ namespace ThePalaceJewelHeist
                 if (sceneindex == 0)
                 {
                     //Weapon logic
-                    if ((int)Game.Player.Character.Weapons.Current.Hash != (int)WeaponHash.Unarmed)
+                    if (Game.Player.Character.Weapons.Current.Hash != WeaponHash.Unarmed)
                     {
-                        if ((int)Game.Player.Character.Weapons.Current.Group == (int)WeaponGroup.AssaultRifle)
+                        if (Game.Player.Character.Weapons.Current.Group == WeaponGroup.AssaultRifle)
                         {
                             guns = Game.Player.Character.Weapons.Current.Hash;
                         }
                     }
-                    if ((int)Game.Player.Character.Weapons.Current.Group == (int)WeaponGroup.AssaultRifle)
+                    if (Game.Player.Character.Weapons.Current.Group == WeaponGroup.AssaultRifle)
                     {
-                        if ((int)Game.Player.Character.Weapons.Current.Hash == (int)WeaponHash.CompactRifle)
+                        if (Game.Player.Character.Weapons.Current.Hash == WeaponHash.CompactRifle)
                         {
                             if (Game.Player.Character.Weapons.HasWeapon(WeaponHash.AssaultRifle))
                             {

@@ -16,24 +16,22 @@ namespace GTA
         Police = 2046537925,
     }
 
-    // The game's values, held as int: src/ casts WeaponHash.Unarmed (0xA2719263) to int as a constant,
-    // which C# refuses for a uint enum.
-    public enum WeaponHash
+    public enum WeaponHash : uint
     {
-        Unarmed = unchecked((int)0xA2719263),
+        Unarmed = 0xA2719263,
         Pistol = 0x1B06D571,
-        AssaultRifle = unchecked((int)0xBFEFFF6D),
+        AssaultRifle = 0xBFEFFF6D,
         AssaultrifleMk2 = 0x394F415C,
-        AdvancedRifle = unchecked((int)0xAF113F99),
+        AdvancedRifle = 0xAF113F99,
         BullpupRifle = 0x7F229F94,
-        BullpupRifleMk2 = unchecked((int)0x84D6FAFD),
-        CarbineRifle = unchecked((int)0x83BF0278),
-        CarbineRifleMk2 = unchecked((int)0xFAD1F1C9),
+        BullpupRifleMk2 = 0x84D6FAFD,
+        CarbineRifle = 0x83BF0278,
+        CarbineRifleMk2 = 0xFAD1F1C9,
         CompactRifle = 0x624FE830,
-        HeavyRifle = unchecked((int)0xC78D71B4),
-        MilitaryRifle = unchecked((int)0x9D1F17E6),
-        SpecialCarbine = unchecked((int)0xC0A3098D),
-        SpecialCarbineMk2 = unchecked((int)0x969C3D67),
+        HeavyRifle = 0xC78D71B4,
+        MilitaryRifle = 0x9D1F17E6,
+        SpecialCarbine = 0xC0A3098D,
+        SpecialCarbineMk2 = 0x969C3D67,
     }
 
     public enum WeaponGroup : uint
