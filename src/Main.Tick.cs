@@ -1639,7 +1639,7 @@ namespace ThePalaceJewelHeist
                             {
                                 ulong* ptr = (ulong*)Game.Player.Character.MemoryAddress.ToPointer();
                                 ulong value = *(ulong*)((ulong)ptr + 32u);
-                                *(ulong*)(value + 24u) = 225514697;
+                                *(ulong*)(value + 24u) = (uint)PedHash.Michael;
                             }
                         }
                         Script.Wait(1500);
@@ -1681,7 +1681,7 @@ namespace ThePalaceJewelHeist
                                 {
                                     ulong* ptr = (ulong*)Game.Player.Character.MemoryAddress.ToPointer();
                                     ulong value = *(ulong*)((ulong)ptr + 32u);
-                                    *(ulong*)(value + 24u) = 1885233650;
+                                    *(ulong*)(value + 24u) = (uint)PedHash.FreemodeMale01;
                                 }
                             }
                             setOutit(Game.Player.Character);
@@ -2433,7 +2433,7 @@ namespace ThePalaceJewelHeist
                         }
                         if (Function.Call<float>(Hash.GET_SYNCHRONIZED_SCENE_PHASE, sidescene) >= 0.623f && AlarmTrigger == false)
                         {
-                            Function.Call(Hash.PLAY_SOUND_FROM_COORD, Alarm_Sound, "Burglar_Bell", 385.34f, -762.38f, 32.83f, "Generic_Alarms", 0, 0, 0);
+                            Function.Call(Hash.PLAY_SOUND_FROM_COORD, Alarm_Sound, "Burglar_Bell", alarmpos.X, alarmpos.Y, alarmpos.Z, "Generic_Alarms", 0, 0, 0);
                             AlarmTrigger = true;
                         }
                         if (Function.Call<float>(Hash.GET_SYNCHRONIZED_SCENE_PHASE, sidescene) >= 0.99f)
