@@ -43,7 +43,7 @@ namespace ThePalaceJewelHeist
 
         }
 
-        private void setOutit(Ped ped)
+        private void setOutfit(Ped ped)
         {
             Function.Call(Hash.SET_PED_COMPONENT_VARIATION, ped, 0, D0, T0, 1);
             Function.Call(Hash.SET_PED_COMPONENT_VARIATION, ped, 1, D1, T1, 1);
@@ -61,9 +61,9 @@ namespace ThePalaceJewelHeist
         #endregion
 
 
-        #region RequestModel2(PedHash Name) - Loads a model by PedHash
+        #region RequestModel - Loads a model by PedHash or by name
         // For loading a model based on ModalHash
-        public Model RequestModel2(PedHash Name)
+        public Model RequestModel(PedHash Name)
         {
             var model = new Model(Name);
 
@@ -97,7 +97,7 @@ namespace ThePalaceJewelHeist
             else
                 return model;
         }
-        #endregion RequestModel and RequestModel2(PedHash Name) - Loads a model
+        #endregion RequestModel - Loads a model by PedHash or by name
 
         #region PlaySound
         private static void player_SoundFinished(object sender, EventArgs e)

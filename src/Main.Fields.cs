@@ -42,7 +42,7 @@ namespace ThePalaceJewelHeist
         int Smash_Sound = 0;
 
         GTA.WeaponHash guns;
-        Prop thingo;
+        Prop smashedCabinet;
         int sidescene = 0;
         int sidescene2 = 0;
         int Alarm_Sound = 0;
@@ -91,7 +91,7 @@ namespace ThePalaceJewelHeist
         Vector3 RandomDelivery;
         Vector3 RandomCutscene;
         Blip DeliveryBlip;
-        Model currenmod;
+        Model currentModel;
 
         int D0;
         int D1;
@@ -133,7 +133,7 @@ namespace ThePalaceJewelHeist
         Prop Crate;
         Prop Stand;
         Prop Stand1;
-        Prop Drive;
+        Prop LootBag;
 
         // Camera control variables.
         int clickytimer = 1;

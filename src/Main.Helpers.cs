@@ -21,7 +21,7 @@ namespace ThePalaceJewelHeist
             }
         }
 
-        private void drawSprite2(string textureDict, string textureName, float screenX, float screenY, float width, float height)
+        private void drawSprite(string textureDict, string textureName, float screenX, float screenY, float width, float height)
         {
             // Load the texture dictionary (if not already loaded)
             Function.Call(Hash.REQUEST_STREAMED_TEXTURE_DICT, textureDict, 0);
@@ -56,24 +56,24 @@ namespace ThePalaceJewelHeist
             Function.Call(Hash.SET_TEXT_SCALE, 0.0f, scale);
             Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_TEXT, x, y, 0.1);
         }
-        private void drawNumber(int moneh, float x, float y, float scale, int r, int g, int b)
+        private void drawNumber(int amount, float x, float y, float scale, int r, int g, int b)
         {
             Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, "ESDOLLA");
-            Function.Call(Hash.ADD_TEXT_COMPONENT_INTEGER, moneh);
-            Function.Call(Hash.ADD_TEXT_COMPONENT_FORMATTED_INTEGER, moneh, 1);
+            Function.Call(Hash.ADD_TEXT_COMPONENT_INTEGER, amount);
+            Function.Call(Hash.ADD_TEXT_COMPONENT_FORMATTED_INTEGER, amount, 1);
             Function.Call(Hash.SET_TEXT_COLOUR, r, g, b, 255);
             Function.Call(Hash.SET_TEXT_SCALE, 0.0f, scale);
             Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_TEXT, x, y, 0.1);
         }
-        private void drawTime(int moneh, float x, float y, float scale, int r, int g, int b)
+        private void drawTime(int milliseconds, float x, float y, float scale, int r, int g, int b)
         {
             Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, "STRING");
-            Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_TIME, moneh, 70);
+            Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_TIME, milliseconds, 70);
             Function.Call(Hash.SET_TEXT_COLOUR, r, g, b, 255);
             Function.Call(Hash.SET_TEXT_SCALE, 0.0f, scale);
             Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_TEXT, x, y, 0.1);
         }
-        private void drawSprite3(string textureDict, string textureName, float screenX, float screenY, float width, float height,
+        private void drawSprite(string textureDict, string textureName, float screenX, float screenY, float width, float height,
                                                              int red, int green, int blue, int alpha)
         {
             // Load the texture dictionary (if not already loaded)
@@ -137,12 +137,12 @@ namespace ThePalaceJewelHeist
         }
         private void CamRotate()
         {
-            float num1 = Function.Call<float>(Hash.GET_DISABLED_CONTROL_NORMAL, 0, 1);
-            float num2 = Function.Call<float>(Hash.GET_DISABLED_CONTROL_NORMAL, 0, 2);
-            _polarAngleDeg += num1 * 10f;
+            float lookLeftRight = Function.Call<float>(Hash.GET_DISABLED_CONTROL_NORMAL, 0, 1);
+            float lookUpDown = Function.Call<float>(Hash.GET_DISABLED_CONTROL_NORMAL, 0, 2);
+            _polarAngleDeg += lookLeftRight * 10f;
             if (_polarAngleDeg >= 360.0f)
                 _polarAngleDeg = 0.0f;
-            _azimuthAngleDeg += num2 * 10f;
+            _azimuthAngleDeg += lookUpDown * 10f;
             if (_azimuthAngleDeg >= 360.0f)
                 _azimuthAngleDeg = 0.0f;
             Vector3 entityPosition = Game.Player.Character.GetOffsetPosition(new Vector3(0.0f, 0.65f, 0.15f));
@@ -157,12 +157,12 @@ namespace ThePalaceJewelHeist
             float polarAngleDeg,
             float azimuthAngleDeg)
         {
-            double num1 = polarAngleDeg * Math.PI / 180.0;
-            double num2 = azimuthAngleDeg * Math.PI / 180.0;
-            float num3 = entityPosition.X + radius * (float)(Math.Sin(num2) * Math.Cos(num1));
-            float num4 = entityPosition.Y - radius * (float)(Math.Sin(num2) * Math.Sin(num1));
-            float num5 = entityPosition.Z - radius * (float)Math.Cos(num2);
-            return new Vector3(num3, num4, num5);
+            double polarAngleRad = polarAngleDeg * Math.PI / 180.0;
+            double azimuthAngleRad = azimuthAngleDeg * Math.PI / 180.0;
+            float x = entityPosition.X + radius * (float)(Math.Sin(azimuthAngleRad) * Math.Cos(polarAngleRad));
+            float y = entityPosition.Y - radius * (float)(Math.Sin(azimuthAngleRad) * Math.Sin(polarAngleRad));
+            float z = entityPosition.Z - radius * (float)Math.Cos(azimuthAngleRad);
+            return new Vector3(x, y, z);
         }
         private void AddDuffel()
         {

@@ -97,13 +97,13 @@ namespace ThePalaceJewelHeist
                                             Cabinet1.IsVisible = false;
                                             Cabinet1.IsCollisionProof = false;
                                             Cabinetmodel.MarkAsNoLongerNeeded();
-                                            Model DriveModel = new Model("hei_p_m_bag_var22_arm_s");
-                                            DriveModel.Request(10000);
-                                            Bag = World.CreateProp(DriveModel, new Vector3(playerpos.X, playerpos.Y, playerpos.Z - 0.9754f), new Vector3(0f, 0f, Game.Player.Character.Rotation.Z - 180f), false, false);
+                                            Model BagModel = new Model("hei_p_m_bag_var22_arm_s");
+                                            BagModel.Request(10000);
+                                            Bag = World.CreateProp(BagModel, new Vector3(playerpos.X, playerpos.Y, playerpos.Z - 0.9754f), new Vector3(0f, 0f, Game.Player.Character.Rotation.Z - 180f), false, false);
                                             Bag.IsPositionFrozen = true;
                                             Bag.IsCollisionEnabled = false;
                                             Bag.IsInvincible = true;
-                                            DriveModel.MarkAsNoLongerNeeded();
+                                            BagModel.MarkAsNoLongerNeeded();
                                             Model Switchbladeprop = new Model("w_me_switchblade");
                                             Switchbladeprop.Request(10000);
                                             Switchblade = World.CreateProp(Switchbladeprop, new Vector3(playerpos.X, playerpos.Y, playerpos.Z - 0.9754f), new Vector3(0f, 0f, Game.Player.Character.Rotation.Z - 180f), false, false);
@@ -155,13 +155,13 @@ namespace ThePalaceJewelHeist
                                             Cabinet2.IsVisible = false;
                                             Cabinet2.IsCollisionProof = false;
                                             Cabinetmodel.MarkAsNoLongerNeeded();
-                                            Model DriveModel = new Model("hei_p_m_bag_var22_arm_s");
-                                            DriveModel.Request(10000);
-                                            Bag = World.CreateProp(DriveModel, new Vector3(playerpos.X, playerpos.Y, playerpos.Z - 0.9754f), new Vector3(0f, 0f, Game.Player.Character.Rotation.Z - 180f), false, false);
+                                            Model BagModel = new Model("hei_p_m_bag_var22_arm_s");
+                                            BagModel.Request(10000);
+                                            Bag = World.CreateProp(BagModel, new Vector3(playerpos.X, playerpos.Y, playerpos.Z - 0.9754f), new Vector3(0f, 0f, Game.Player.Character.Rotation.Z - 180f), false, false);
                                             Bag.IsPositionFrozen = true;
                                             Bag.IsCollisionEnabled = false;
                                             Bag.IsInvincible = true;
-                                            DriveModel.MarkAsNoLongerNeeded();
+                                            BagModel.MarkAsNoLongerNeeded();
                                             Model Switchbladeprop = new Model("w_me_switchblade");
                                             Switchbladeprop.Request(10000);
                                             Switchblade = World.CreateProp(Switchbladeprop, new Vector3(playerpos.X, playerpos.Y, playerpos.Z - 0.9754f), new Vector3(0f, 0f, Game.Player.Character.Rotation.Z - 180f), false, false);
@@ -213,14 +213,14 @@ namespace ThePalaceJewelHeist
                             timeleftcops = 0;
                             begintimercops = false;
                         }
-                        drawSprite2("timerbars", "all_black_bg", 0.89f, 0.925f, 0.21f, 0.04f);
+                        drawSprite("timerbars", "all_black_bg", 0.89f, 0.925f, 0.21f, 0.04f);
                         drawText("Police Arrive: ", 0.88f, 0.916f, 0.3f, 255, 255, 255);
                         drawTime(timeleftcops * 1000, 0.96f, 0.907f, 0.48f, 255, 255, 255);
                     }
 
                     if (PalaceIndex >= 40)
                     {
-                        drawSprite2("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f);
+                        drawSprite("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f);
                         drawText("TAKE:", 0.88f, 0.961f, 0.3f, 255, 255, 255);
                         drawNumber(take, 0.915f, 0.952f, 0.48f, 114, 204, 114);
                     }
@@ -780,14 +780,14 @@ namespace ThePalaceJewelHeist
                                     {
                                         if (coptimer != 0)
                                         {
-                                            drawSprite2("timerbars", "all_black_bg", 0.89f, 0.88f, 0.21f, 0.04f);
+                                            drawSprite("timerbars", "all_black_bg", 0.89f, 0.88f, 0.21f, 0.04f);
                                             drawText("Cameras Disabled: ", 0.855f, 0.871f, 0.3f, 255, 255, 255);
                                             drawTime(timeleft * 1000, 0.96f, 0.862f, 0.48f, 255, 255, 255);
                                         }
                                     }
                                     else
                                     {
-                                        drawSprite2("timerbars", "all_black_bg", 0.89f, 0.925f, 0.21f, 0.04f);
+                                        drawSprite("timerbars", "all_black_bg", 0.89f, 0.925f, 0.21f, 0.04f);
                                         drawText("Cameras Disabled: ", 0.855f, 0.916f, 0.3f, 255, 255, 255);
                                         drawTime(timeleft * 1000, 0.96f, 0.907f, 0.48f, 255, 255, 255);
                                     }
@@ -1118,24 +1118,24 @@ namespace ThePalaceJewelHeist
                                     break;
 
                                 case 10:
-                                    Model drivemodel = new Model("hei_p_m_bag_var22_arm_s");
-                                    drivemodel.Request(10000);
-                                    if (drivemodel.IsValid && drivemodel.IsInCdImage)
+                                    Model bagmodel = new Model("hei_p_m_bag_var22_arm_s");
+                                    bagmodel.Request(10000);
+                                    if (bagmodel.IsValid && bagmodel.IsInCdImage)
                                     {
-                                        while (!drivemodel.IsLoaded) Script.Wait(50);
+                                        while (!bagmodel.IsLoaded) Script.Wait(50);
 
-                                        Drive = World.CreateProp(drivemodel, Crate.Position, false, false);
+                                        LootBag = World.CreateProp(bagmodel, Crate.Position, false, false);
                                         syncanim_index = 20;
                                     }
                                     break;
 
                                 case 20:
                                     Function.Call(Hash.REQUEST_ANIM_DICT, AnimTypeDict);
-                                    GTA.Math.Vector3 playerpos12345 = Game.Player.Character.GetOffsetPosition(new Vector3(0f, 0.65f, 0.15f));
+                                    GTA.Math.Vector3 cameraTarget = Game.Player.Character.GetOffsetPosition(new Vector3(0f, 0.65f, 0.15f));
 
-                                    GTA.Math.Vector3 pos67 = polar3DToWorld3D(playerpos12345, _radius, _polarAngleDeg, _azimuthAngleDeg);
-                                    _mainCamera = World.CreateCamera(new GTA.Math.Vector3(pos67.X, pos67.Y, pos67.Z), new GTA.Math.Vector3(0f, 0f, 0f), 50.0f);
-                                    _mainCamera.PointAt(playerpos12345);
+                                    GTA.Math.Vector3 cameraPosition = polar3DToWorld3D(cameraTarget, _radius, _polarAngleDeg, _azimuthAngleDeg);
+                                    _mainCamera = World.CreateCamera(new GTA.Math.Vector3(cameraPosition.X, cameraPosition.Y, cameraPosition.Z), new GTA.Math.Vector3(0f, 0f, 0f), 50.0f);
+                                    _mainCamera.PointAt(cameraTarget);
                                     Function.Call(Hash.RENDER_SCRIPT_CAMS, true, true, 2000, true, 0, 0);
                                     syncanim_index = 22;
                                     break;
@@ -1146,8 +1146,8 @@ namespace ThePalaceJewelHeist
                                     cratescene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, cratepos.X, cratepos.Y, cratepos.Z, craterot.X, craterot.Y, craterot.Z, 2);
                                     Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, cratescene, AnimTypeDict, "enter", 1f, -1f, 3341, 16, 1148846080, 0);
                                     Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Drive, cratescene, "enter_bag", AnimTypeDict, 1f, -1f, 0, 1148846080);
-                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Drive);
+                                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, LootBag, cratescene, "enter_bag", AnimTypeDict, 1f, -1f, 0, 1148846080);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, LootBag);
                                     syncanim_index = 24;
                                     break;
 
@@ -1178,8 +1178,8 @@ namespace ThePalaceJewelHeist
 
                                     Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Crate, cratescene, "grab_" + AnimType, AnimTypeDict, 4f, -4f, 0, 1148846080);
                                     Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Crate);
-                                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Drive, cratescene, "grab_bag", AnimTypeDict, 1f, -1f, 0, 1148846080);
-                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Drive);
+                                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, LootBag, cratescene, "grab_bag", AnimTypeDict, 1f, -1f, 0, 1148846080);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, LootBag);
                                     syncanim_index = 40;
                                     break;
 
@@ -1206,8 +1206,8 @@ namespace ThePalaceJewelHeist
                                     cratescene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, cratepos2.X, cratepos2.Y, cratepos2.Z, craterot2.X, craterot2.Y, craterot2.Z, 2);
                                     Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, cratescene, AnimTypeDict, "exit", 1f, -1f, 3341, 16, 1148846080, 0);
                                     Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Drive, cratescene, "exit_bag", AnimTypeDict, 1f, -1f, 0, 1148846080);
-                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Drive);
+                                    Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, LootBag, cratescene, "exit_bag", AnimTypeDict, 1f, -1f, 0, 1148846080);
+                                    Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, LootBag);
                                     crate2scene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, cratepos2.X, cratepos2.Y, cratepos2.Z, craterot2.X, craterot2.Y, craterot2.Z, 2);
                                     Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Crate, crate2scene, "grab_" + AnimType, AnimTypeDict, 1f, -1f, 0, 1148846080);
                                     Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Crate);
@@ -1248,9 +1248,9 @@ namespace ThePalaceJewelHeist
                                         Stand1.MarkAsNoLongerNeeded();
                                         Stand1.Delete();
                                     }
-                                    if (Drive != null)
+                                    if (LootBag != null)
                                     {
-                                        Drive.Delete();
+                                        LootBag.Delete();
                                     }
                                     AddDuffel();
                                     syncanim_index = -1;
@@ -1607,14 +1607,14 @@ namespace ThePalaceJewelHeist
                             DeliveryBlip.Alpha = 0;
                             DeliveryBlip.Delete();
                             DelDuffel();
-                            RequestModel2(PedHash.FreemodeMale01);
+                            RequestModel(PedHash.FreemodeMale01);
                             PalaceIndex = 60;
                         }
                         break;
                     //Set up the handoff cutscene
                     case 60:
-                        currenmod = Game.Player.Character.Model;
-                        RequestModel2(PedHash.FreemodeMale01);
+                        currentModel = Game.Player.Character.Model;
+                        RequestModel(PedHash.FreemodeMale01);
                         Script.Wait(50);
 
                         saveOutfit(Game.Player.Character);
@@ -1633,7 +1633,7 @@ namespace ThePalaceJewelHeist
                         {
                             Function.Call(Hash.REQUEST_CUTSCENE, "hs3f_all_drp3");
                         }
-                        if (currenmod == PedHash.FreemodeMale01)
+                        if (currentModel == PedHash.FreemodeMale01)
                         {
                             unsafe
                             {
@@ -1650,11 +1650,11 @@ namespace ThePalaceJewelHeist
                         Script.Wait(250);
                         Function.Call(Hash.START_CUTSCENE_AT_COORDS, RandomCutscene.X, RandomCutscene.Y, RandomCutscene.Z, 8);
                         Script.Wait(100);
-                        setOutit(Game.Player.Character);
+                        setOutfit(Game.Player.Character);
 
                         Passed_Index = 0;
 
-                        setOutit(Game.Player.Character);
+                        setOutfit(Game.Player.Character);
 
                         PalaceIndex = 62;
                         break;
@@ -1675,7 +1675,7 @@ namespace ThePalaceJewelHeist
                             {
                                 cutscenePed4.Delete();
                             }
-                            if (currenmod == PedHash.FreemodeMale01)
+                            if (currentModel == PedHash.FreemodeMale01)
                             {
                                 unsafe
                                 {
@@ -1684,7 +1684,7 @@ namespace ThePalaceJewelHeist
                                     *(ulong*)(value + 24u) = (uint)PedHash.FreemodeMale01;
                                 }
                             }
-                            setOutit(Game.Player.Character);
+                            setOutfit(Game.Player.Character);
                             PalaceIndex = 64;
                         }
                         break;
@@ -2421,11 +2421,11 @@ namespace ThePalaceJewelHeist
                                         jewelcab.MarkAsNoLongerNeeded();
                                         jewelcab.Delete();
                                     }
-                                    thingo = World.CreateProp(cabendmodel, cabpos, cabrot, false, false);
-                                    thingo.Position = cabpos;
-                                    thingo.IsVisible = true;
-                                    PalaceProps.Add(thingo);
-                                    thingo.MarkAsNoLongerNeeded();
+                                    smashedCabinet = World.CreateProp(cabendmodel, cabpos, cabrot, false, false);
+                                    smashedCabinet.Position = cabpos;
+                                    smashedCabinet.IsVisible = true;
+                                    PalaceProps.Add(smashedCabinet);
+                                    smashedCabinet.MarkAsNoLongerNeeded();
                                     cabendmodel.MarkAsNoLongerNeeded();
                                     spawnedglass = true;
                                 }
@@ -2501,17 +2501,17 @@ namespace ThePalaceJewelHeist
                                         if (cabrootmodel.IsInCdImage && cabrootmodel.IsValid)
                                         {
                                             while (!cabrootmodel.IsLoaded) Script.Wait(50);
-                                            thingo = World.CreateProp(cabrootmodel, cabpos, new GTA.Math.Vector3(cabrot.X, cabrot.Y,
+                                            smashedCabinet = World.CreateProp(cabrootmodel, cabpos, new GTA.Math.Vector3(cabrot.X, cabrot.Y,
                                                 Game.Player.Character.Rotation.Z), false, false);
-                                            thingo.Position = cabpos;
-                                            thingo.IsVisible = true;
-                                            PalaceProps.Add(thingo);
-                                            thingo.MarkAsNoLongerNeeded();
+                                            smashedCabinet.Position = cabpos;
+                                            smashedCabinet.IsVisible = true;
+                                            PalaceProps.Add(smashedCabinet);
+                                            smashedCabinet.MarkAsNoLongerNeeded();
                                             cabrootmodel.MarkAsNoLongerNeeded();
                                             newscene = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, cabpos.X, cabpos.Y,
                                                 cabpos.Z, cabrot.X, cabrot.Y, Game.Player.Character.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
-                                            Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, thingo, newscene, "des_jewel_cab_root", LoadDict("des_jewel_cab"), 1000.0f, -4f, 1);
-                                            Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, thingo);
+                                            Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, smashedCabinet, newscene, "des_jewel_cab_root", LoadDict("des_jewel_cab"), 1000.0f, -4f, 1);
+                                            Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, smashedCabinet);
                                             spawnedglass = true;
                                         }
                                     }
@@ -2524,7 +2524,7 @@ namespace ThePalaceJewelHeist
                                     }
                                     if (spawnedglass == true)
                                     {
-                                        if (thingo == null)
+                                        if (smashedCabinet == null)
                                         {
                                             spawnedglass = false;
                                         }
@@ -2542,15 +2542,15 @@ namespace ThePalaceJewelHeist
                             {
                                 GTA.Math.Vector3 cabpos = jewelcab.Position;
                                 GTA.Math.Vector3 cabrot = jewelcab.Rotation;
-                                Model drivemodel = new Model("prop_jewel_04a");
-                                drivemodel.Request(250);
-                                if (drivemodel.IsInCdImage && drivemodel.IsValid)
+                                Model grabmodel = new Model("prop_jewel_04a");
+                                grabmodel.Request(250);
+                                if (grabmodel.IsInCdImage && grabmodel.IsValid)
                                 {
-                                    while (!drivemodel.IsLoaded) Script.Wait(50);
+                                    while (!grabmodel.IsLoaded) Script.Wait(50);
 
-                                    grabProp = World.CreateProp(drivemodel, cabpos, cabrot, false, false);
+                                    grabProp = World.CreateProp(grabmodel, cabpos, cabrot, false, false);
                                     Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, grabProp, Game.Player.Character, Function.Call<int>(Hash.GET_PED_BONE_INDEX, Game.Player.Character, 60309), 0f, 0f, 0f, 0f, 0f, 0f, 0, 0, 0, 0, 2, 1);
-                                    drivemodel.MarkAsNoLongerNeeded();
+                                    grabmodel.MarkAsNoLongerNeeded();
                                     creategrabprop = true;
                                 }
                             }
@@ -2575,8 +2575,8 @@ namespace ThePalaceJewelHeist
                         {
                             if (spawnedglass == true)
                             {
-                                thingo.MarkAsNoLongerNeeded();
-                                thingo.Delete();
+                                smashedCabinet.MarkAsNoLongerNeeded();
+                                smashedCabinet.Delete();
                                 Function.Call(Hash.DETACH_SYNCHRONIZED_SCENE, newscene);
                             }
                         }
