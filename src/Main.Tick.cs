@@ -1807,17 +1807,17 @@ namespace ThePalaceJewelHeist
                             //Sometimes the bag spawns weirdly, so make sure the bag exists before starting the animation.
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[0].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[0].CabinetAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(Ver01Index), AnimInfoV01[0].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
+                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(PaintingAnimDict), AnimInfoV01[0].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[0].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[0].PaintingAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[0].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[0].BagAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[0].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[0].KnifeAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_top_left_enter_cam_re", LoadDict(Ver01Index));
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_top_left_enter_cam_re", LoadDict(PaintingAnimDict));
                             }
                         }
 
@@ -1837,15 +1837,15 @@ namespace ThePalaceJewelHeist
                             //Sometimes the bag spawns weirdly, so make sure the bag exists before starting the animation.
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[1].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[1].CabinetAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(Ver01Index), AnimInfoV01[1].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
+                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(PaintingAnimDict), AnimInfoV01[1].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[1].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[1].PaintingAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[1].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[1].BagAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[1].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[1].KnifeAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                             }
                             firstIdle = true;
@@ -1863,17 +1863,17 @@ namespace ThePalaceJewelHeist
                             //Sometimes the bag spawns weirdly, so make sure the bag exists before starting the animation.
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[2].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[2].CabinetAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(Ver01Index), AnimInfoV01[2].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
+                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(PaintingAnimDict), AnimInfoV01[2].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[2].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[2].PaintingAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[2].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[2].BagAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[2].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[2].KnifeAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_top_left_to_right_cam", LoadDict(Ver01Index));
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_top_left_to_right_cam", LoadDict(PaintingAnimDict));
                             }
                         }
 
@@ -1893,15 +1893,15 @@ namespace ThePalaceJewelHeist
                             //Sometimes the bag spawns weirdly, so make sure the bag exists before starting the animation.
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[3].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[3].CabinetAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(Ver01Index), AnimInfoV01[3].PlayerAnimation, 2.0f, -2.0f, 1033, 0, 1000.0f, 0);
+                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(PaintingAnimDict), AnimInfoV01[3].PlayerAnimation, 2.0f, -2.0f, 1033, 0, 1000.0f, 0);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[3].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[3].PaintingAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[3].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[3].BagAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[3].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[3].KnifeAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                             }
                             firstIdle = true;
@@ -1919,17 +1919,17 @@ namespace ThePalaceJewelHeist
                             //Sometimes the bag spawns weirdly, so make sure the bag exists before starting the animation.
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[4].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[4].CabinetAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(Ver01Index), AnimInfoV01[4].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
+                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(PaintingAnimDict), AnimInfoV01[4].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[4].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[4].PaintingAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[4].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[4].BagAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[4].KnifeAnimation, LoadDict(Ver01Index), 1000.0f, -1000.0f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[4].KnifeAnimation, LoadDict(PaintingAnimDict), 1000.0f, -1000.0f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_right_top_to_bottom_cam", LoadDict(Ver01Index));
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_right_top_to_bottom_cam", LoadDict(PaintingAnimDict));
                             }
                         }
 
@@ -1949,15 +1949,15 @@ namespace ThePalaceJewelHeist
                             //Sometimes the bag spawns weirdly, so make sure the bag exists before starting the animation.
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[5].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[5].CabinetAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(Ver01Index), AnimInfoV01[5].PlayerAnimation, 2.0f, -2.0f, 1033, 0, 1000.0f, 0);
+                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(PaintingAnimDict), AnimInfoV01[5].PlayerAnimation, 2.0f, -2.0f, 1033, 0, 1000.0f, 0);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[5].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[5].PaintingAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[5].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[5].BagAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[5].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[5].KnifeAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                             }
                             firstIdle = true;
@@ -1975,17 +1975,17 @@ namespace ThePalaceJewelHeist
                             //Sometimes the bag spawns weirdly, so make sure the bag exists before starting the animation.
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[6].CabinetAnimation, Ver01Index, 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[6].CabinetAnimation, PaintingAnimDict, 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[6].PaintingAnimation, Ver01Index, 1f, -1f, 0, 1148846080);
-                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, Ver01Index, AnimInfoV01[6].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[6].PaintingAnimation, PaintingAnimDict, 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, PaintingAnimDict, AnimInfoV01[6].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[6].BagAnimation, Ver01Index, 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[6].BagAnimation, PaintingAnimDict, 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[6].KnifeAnimation, Ver01Index, 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[6].KnifeAnimation, PaintingAnimDict, 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_bottom_right_to_left_cam", LoadDict(Ver01Index));
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_bottom_right_to_left_cam", LoadDict(PaintingAnimDict));
                             }
                         }
 
@@ -2005,17 +2005,17 @@ namespace ThePalaceJewelHeist
                             //Sometimes the bag spawns weirdly, so make sure the bag exists before starting the animation.
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[1].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[1].CabinetAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(Ver01Index), AnimInfoV01[1].PlayerAnimation, 1.5f, -1.0f, 13, 16, 1.5f, 0);
+                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(PaintingAnimDict), AnimInfoV01[1].PlayerAnimation, 1.5f, -1.0f, 13, 16, 1.5f, 0);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[1].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[1].BagAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[1].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[1].KnifeAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
                                 //Play animation on just the painting
                                 scene_art3 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, Cabinet.Position.X, Cabinet.Position.Y, Cabinet.Position.Z, 0f, 0f, Cabinet.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art3, AnimInfoV01[6].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art3, AnimInfoV01[6].PaintingAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                                 Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, scene_art3, 0f);
                                 Function.Call(Hash.SET_SYNCHRONIZED_SCENE_PHASE, scene_art3, 0.99f);
@@ -2035,17 +2035,17 @@ namespace ThePalaceJewelHeist
                             //Sometimes the bag spawns weirdly, so make sure the bag exists before starting the animation.
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Bag))
                             {
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[8].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art, AnimInfoV01[8].CabinetAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(Ver01Index), AnimInfoV01[8].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
+                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art, LoadDict(PaintingAnimDict), AnimInfoV01[8].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[8].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art, AnimInfoV01[8].PaintingAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[8].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art, AnimInfoV01[8].BagAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[8].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art, AnimInfoV01[8].KnifeAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_left_top_to_bottom_cam", LoadDict(Ver01Index));
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "ver_0" + animationchoice + "_cutting_left_top_to_bottom_cam", LoadDict(PaintingAnimDict));
                             }
                         }
                         else if (Function.Call<bool>(Hash.IS_SYNCHRONIZED_SCENE_RUNNING, scene_art))
@@ -2063,17 +2063,17 @@ namespace ThePalaceJewelHeist
                             scene_art2 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, Cabinet.Position.X, Cabinet.Position.Y, Cabinet.Position.Z, 0f, 0f, Cabinet.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
                             if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Cabinet))
                             {
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[9].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art2, AnimInfoV01[9].CabinetAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(Ver01Index), AnimInfoV01[9].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
+                                Function.Call(Hash.TASK_SYNCHRONIZED_SCENE, Game.Player.Character, scene_art2, LoadDict(PaintingAnimDict), AnimInfoV01[9].PlayerAnimation, 4.0f, -4.0f, 1033, 0, 1000.0f, 0);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Game.Player.Character);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[9].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art2, AnimInfoV01[9].PaintingAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[9].BagAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Bag, scene_art2, AnimInfoV01[9].BagAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[9].KnifeAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[9].KnifeAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "VER_02_WITH_PAINTING_EXIT_CAM", LoadDict(Ver01Index));
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "VER_02_WITH_PAINTING_EXIT_CAM", LoadDict(PaintingAnimDict));
                             }
                             firstIdle = true;
                         }
@@ -2093,9 +2093,9 @@ namespace ThePalaceJewelHeist
                         scene_art3 = Function.Call<int>(Hash.CREATE_SYNCHRONIZED_SCENE, Cabinet.Position.X, Cabinet.Position.Y, Cabinet.Position.Z, 0f, 0f, Cabinet.Rotation.Z, 2, true, false, 1065353216, 0, 1.3f);
                         if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, Cabinet))
                         {
-                            Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art3, AnimInfoV01[9].CabinetAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                            Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Cabinet, scene_art3, AnimInfoV01[9].CabinetAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                             Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Cabinet);
-                            Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art3, AnimInfoV01[9].PaintingAnimation, LoadDict(Ver01Index), 1f, -1f, 0, 1148846080);
+                            Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Painting, scene_art3, AnimInfoV01[9].PaintingAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                             Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Painting);
                             Function.Call(Hash.SET_SYNCHRONIZED_SCENE_RATE, scene_art3, 0f);
                             Function.Call(Hash.SET_SYNCHRONIZED_SCENE_PHASE, scene_art3, 0.99f);

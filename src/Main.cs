@@ -58,7 +58,7 @@ namespace ThePalaceJewelHeist
         bool Painting1Taken = false;
         bool Painting2Taken = false;
         bool firstIdle = false;
-        string Ver01Index = "anim_heist@hs3f@ig11_steal_painting@male@";
+        string PaintingAnimDict = "anim_heist@hs3f@ig11_steal_painting@male@";
         int Passed_Index = -1;
         int animationchoice = 2; //1 or 2 for different sequences (old or new art)
         bool oldart = false;
