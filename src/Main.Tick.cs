@@ -2362,7 +2362,7 @@ namespace ThePalaceJewelHeist
                                         Model glassmodel = new Model("p_counter_04_glass");
                                         if (cabmodel.IsInCdImage && cabmodel.IsValid && glassmodel.IsValid && glassmodel.IsInCdImage)
                                         {
-                                            while (!cabmodel.IsLoaded && !glassmodel.IsLoaded) Script.Wait(50);
+                                            while (!cabmodel.IsLoaded || !glassmodel.IsLoaded) Script.Wait(50);
                                             if (jewelfrontglass != null)
                                             {
                                                 jewelfrontglass.MarkAsNoLongerNeeded();
