@@ -2073,7 +2073,7 @@ namespace ThePalaceJewelHeist
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Bag);
                                 Function.Call(Hash.PLAY_SYNCHRONIZED_ENTITY_ANIM, Switchblade, scene_art2, AnimInfoV01[9].KnifeAnimation, LoadDict(PaintingAnimDict), 1f, -1f, 0, 1148846080);
                                 Function.Call(Hash.FORCE_ENTITY_AI_AND_ANIMATION_UPDATE, Switchblade);
-                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art, "VER_02_WITH_PAINTING_EXIT_CAM", LoadDict(PaintingAnimDict));
+                                Function.Call(Hash.PLAY_SYNCHRONIZED_CAM_ANIM, MainCamera, scene_art2, "VER_02_WITH_PAINTING_EXIT_CAM", LoadDict(PaintingAnimDict));
                             }
                             firstIdle = true;
                         }
