@@ -326,7 +326,7 @@ namespace ThePalaceJewelHeist
                             while (!guardm.IsLoaded) Script.Wait(50);
                             Guard1 = World.CreatePed(guardm, new GTA.Math.Vector3(391.5568f, -765.8685f, 27.35189f), 330.97006f);
                             World.AddRelationshipGroup("JEWEL_GUARD");
-                            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Game.GenerateHash("VANGELICO_GUARD"), Game.Player.Character.RelationshipGroup);
+                            Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Game.GenerateHash("JEWEL_GUARD"), Game.Player.Character.RelationshipGroup);
                             Guard1.RelationshipGroup = Game.GenerateHash("JEWEL_GUARD");
                             Guard1.Weapons.Give(WeaponHash.Pistol, 100, false, true);
                             Function.Call(Hash.SET_PED_HEARING_RANGE, Guard1, 0f);
