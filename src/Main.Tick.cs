@@ -343,7 +343,7 @@ namespace ThePalaceJewelHeist
                         }
                         if (spawnedhostage1 == false)
                         {
-                            int modelindex1 = Function.Call<int>(Hash.GET_RANDOM_INT_IN_RANGE, 1, 7);
+                            int modelindex1 = Function.Call<int>(Hash.GET_RANDOM_INT_IN_RANGE, 1, 8);
                             string randomhostage = "a_m_y_stbla_01";
                             switch (modelindex1)
                             {
@@ -412,7 +412,7 @@ namespace ThePalaceJewelHeist
                         }
                         if (spawnedhostage2 == false)
                         {
-                            int modelindex2 = Function.Call<int>(Hash.GET_RANDOM_INT_IN_RANGE, 1, 7);
+                            int modelindex2 = Function.Call<int>(Hash.GET_RANDOM_INT_IN_RANGE, 1, 8);
                             string randomhostage = "a_m_y_stbla_01";
                             switch (modelindex2)
                             {

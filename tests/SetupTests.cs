@@ -8,11 +8,13 @@ namespace ThePalaceJewelHeist.Tests
         [Fact]
         public void BeginningSpawnsTheArmedGuardTheHostagesAndTheClerkAndMarksTheCameras()
         {
-            string output = GameHost.Run(GameHost.Begin + "near 15");
+            string output = GameHost.Run("seed 1;" + GameHost.Begin + "near 15");
 
             string[] near = GameHost.Lines(output, "near");
             Assert.Single(near, l => l.StartsWith("-1395868234 ") && l.EndsWith("weapons Pistol"));
             Assert.Equal(2, near.Count(l => l.Contains("task scenario PROP_HUMAN_STAND_IMPATIENT")));
+            // Seed 1 picks the last of the seven hostage models.
+            Assert.Single(near, l => l.StartsWith("a_f_y_business_03 "));
             Assert.Single(near, l => l.StartsWith("257763003 "));
             string[] blips = GameHost.Lines(output, "blip added");
             Assert.Single(blips, b => b.StartsWith("-1395868234 at") && b.EndsWith("color Red"));
