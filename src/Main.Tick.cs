@@ -324,6 +324,8 @@ namespace ThePalaceJewelHeist
                         if (guardm.IsInCdImage && guardm.IsValid)
                         {
                             while (!guardm.IsLoaded) Script.Wait(50);
+                            if (Guard1 != null)
+                                Guard1.Delete();
                             Guard1 = World.CreatePed(guardm, new GTA.Math.Vector3(391.5568f, -765.8685f, 27.35189f), 330.97006f);
                             World.AddRelationshipGroup("JEWEL_GUARD");
                             Function.Call(Hash.SET_RELATIONSHIP_BETWEEN_GROUPS, 5, Game.GenerateHash("JEWEL_GUARD"), Game.Player.Character.RelationshipGroup);
@@ -380,6 +382,9 @@ namespace ThePalaceJewelHeist
                             if (hostage1m.IsInCdImage && hostage1m.IsValid)
                             {
                                 while (!hostage1m.IsLoaded) Script.Wait(50);
+                                if (Hostage1 != null)
+                                    Hostage1.Delete();
+                                hostage1cower = false;
                                 Ped hostage1 = World.CreatePed(hostage1m, new GTA.Math.Vector3(384.0702f, -763.3997f, 28.35191f), 38.54698f);
 
                                 Hostage1 = hostage1;
@@ -450,6 +455,9 @@ namespace ThePalaceJewelHeist
                             if (hostage2m.IsInCdImage && hostage2m.IsValid)
                             {
                                 while (!hostage2m.IsLoaded) Script.Wait(50);
+                                if (Hostage2 != null)
+                                    Hostage2.Delete();
+                                hostage2cower = false;
                                 Ped hostage2 = World.CreatePed(hostage2m, new GTA.Math.Vector3(385.6161f, -759.0981f, 28.35188f), 55.96378f);
 
                                 Hostage2 = hostage2;
@@ -485,6 +493,9 @@ namespace ThePalaceJewelHeist
                         if (lady.IsInCdImage && lady.IsValid)
                         {
                             while (!lady.IsLoaded) Script.Wait(50);
+                            if (counterLady != null)
+                                counterLady.Delete();
+                            counterladycower = false;
                             counterLady = World.CreatePed(lady, new GTA.Math.Vector3(380.3921f, -767.3834f, 28.35189f), 272.5407f);
                             counterLady.Rotation = new Vector3(0f, 0f, 150f);
                             Function.Call(Hash.SET_PED_CAN_EVASIVE_DIVE, counterLady, 0);

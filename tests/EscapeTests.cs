@@ -60,15 +60,16 @@ namespace ThePalaceJewelHeist.Tests
         public void DyingDuringTheHeistFailsItBackToItsSetup()
         {
             string[] sections = GameHost.Sections(GameHost.Run(
-                GameHost.Begin + GameHost.ShootCameras + "near 15;status;die;wait 4000;goto 391 -760.5 28.4;wait 100;near 15;status"));
+                GameHost.Begin + GameHost.ShootCameras + "goto 381 -766 28.4;wait 100;near 15;status;die;wait 4000;goto 391 -760.5 28.4;wait 100;near 15;status;goto 381 -766 28.4;wait 100;near 4"));
             int Count(string section, string model) => GameHost.Lines(section, "near").Count(l => l.StartsWith(model + " ") && l.Contains(" health 200 "));
 
             Assert.Contains("Loot the store", GameHost.Lines(sections[0], "subtitle"));
             Assert.Equal(new[] { "Heist Failed" }, GameHost.Lines(sections[1], "notification"));
             Assert.Contains("Shoot out the ~r~cameras~w~.", GameHost.Lines(sections[1], "subtitle"));
             Assert.Equal(5, GameHost.Lines(sections[1], "blip added").Count(b => b.StartsWith("prop_cctv_cam_07a ")));
-            // One new setup after the respawn: one guard and one clerk more than before the death.
-            Assert.Equal(new[] { 1, 1, 2, 2 }, new[] { Count(sections[0], "-1395868234"), Count(sections[0], "257763003"), Count(sections[1], "-1395868234"), Count(sections[1], "257763003") });
+            // One new setup after the respawn: the guard and the clerk take the place of the old ones, and the new clerk cowers when she sees the player.
+            Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { Count(sections[0], "-1395868234"), Count(sections[0], "257763003"), Count(sections[1], "-1395868234"), Count(sections[1], "257763003") });
+            Assert.EndsWith("task Cower", Assert.Single(GameHost.Lines(sections[2], "near"), l => l.StartsWith("257763003 ")));
         }
     }
 }
